@@ -23,38 +23,38 @@ namespace _VVVV_Transform_NineSlice_.VVVV.Transform.NineSliceUtils
         /// </summary>
         public void Evaluate(int maxLength, global::VVVV.Utils.Streams.IInStream[] inputStreams, global::VVVV.Utils.Streams.IOutStream[] outputStreams)
         {
-            var _in1 = (global::VVVV.Utils.Streams.IInStream<float>)inputStreams[0];
-            var insNXScaleindex = (global::VVVV.Utils.Streams.IInStream<float>)inputStreams[1];
-            var insNYScaleindex1 = (global::VVVV.Utils.Streams.IInStream<float>)inputStreams[2];
-            var inDirectzwindex2 = (global::VVVV.Utils.Streams.IInStream<float>)inputStreams[3];
-            var outQuad5index0 = (global::VVVV.Utils.Streams.IOutStream<global::Stride.Core.Mathematics.Matrix>)outputStreams[0];
-            var outRectQuadindex1 = (global::VVVV.Utils.Streams.IOutStream<global::Stride.Core.Mathematics.RectangleF>)outputStreams[1];
+            var inXindex0 = (global::VVVV.Utils.Streams.IInStream<float>)inputStreams[0];
+            var inXScaleindex1 = (global::VVVV.Utils.Streams.IInStream<float>)inputStreams[1];
+            var inYScaleindex2 = (global::VVVV.Utils.Streams.IInStream<float>)inputStreams[2];
+            var inYindex3 = (global::VVVV.Utils.Streams.IInStream<float>)inputStreams[3];
+            var outQuadindex0 = (global::VVVV.Utils.Streams.IOutStream<global::Stride.Core.Mathematics.Matrix>)outputStreams[0];
+            var outRectindex1 = (global::VVVV.Utils.Streams.IOutStream<global::Stride.Core.Mathematics.RectangleF>)outputStreams[1];
             
             // Both outputs are sized before their writers are created. Every path below writes
             // exactly maxLength entries, so the two outputs always stay the same length.
-            outQuad5index0.Length = maxLength;
-            outRectQuadindex1.Length = maxLength;
+            outQuadindex0.Length = maxLength;
+            outRectindex1.Length = maxLength;
             
-            var _in1reader = _in1.GetCyclicReader();
-            var insNXScaleindexreader = insNXScaleindex.GetCyclicReader();
-            var insNYScaleindex1reader = insNYScaleindex1.GetCyclicReader();
-            var inDirectzwindex2reader = inDirectzwindex2.GetCyclicReader();
-            var outQuad5index0writer = outQuad5index0.GetWriter();
-            var outRectQuadindex1writer = outRectQuadindex1.GetWriter();
+            var inXindex0reader = inXindex0.GetCyclicReader();
+            var inXScaleindex1reader = inXScaleindex1.GetCyclicReader();
+            var inYScaleindex2reader = inYScaleindex2.GetCyclicReader();
+            var inYindex3reader = inYindex3.GetCyclicReader();
+            var outQuadindex0writer = outQuadindex0.GetWriter();
+            var outRectindex1writer = outRectindex1.GetWriter();
             try
             {
                 // A single slice skips the pooled buffers and chunking entirely. The results match
                 // what the batched branch would produce for a length of one.
                 if (maxLength == 1) // fast single data evaluation
                 {
-                    var _in1data = _in1reader.Read(1);
-                    var insNXScaleindexdata = insNXScaleindexreader.Read(1);
-                    var insNYScaleindex1data = insNYScaleindex1reader.Read(1);
-                    var inDirectzwindex2data = inDirectzwindex2reader.Read(1);
-                    global::Stride.Core.Mathematics.RectangleF outRectQuaddata;
-                    var outQuad5 = _Operations_.RectToCenterQuad(_in1data,insNXScaleindexdata,insNYScaleindex1data,inDirectzwindex2data,out outRectQuaddata);
-                    outQuad5index0writer.Write(outQuad5, 1);
-                    outRectQuadindex1writer.Write(outRectQuaddata, 1);
+                    var inXindex0data = inXindex0reader.Read(1);
+                    var inXScaleindex1data = inXScaleindex1reader.Read(1);
+                    var inYScaleindex2data = inYScaleindex2reader.Read(1);
+                    var inYindex3data = inYindex3reader.Read(1);
+                    global::Stride.Core.Mathematics.RectangleF outRectdata;
+                    var outQuad = _Operations_.RectToCenterQuad(inXindex0data,inXScaleindex1data,inYScaleindex2data,inYindex3data,out outRectdata);
+                    outQuadindex0writer.Write(outQuad, 1);
+                    outRectindex1writer.Write(outRectdata, 1);
                     
                 }
                 else // hyper fast batched evaluation
@@ -62,9 +62,9 @@ namespace _VVVV_Transform_NineSlice_.VVVV.Transform.NineSliceUtils
                     // One pooled float array holds all four inputs side by side in 1024-wide
                     // lanes. Input k starts at offset k*1024, so 4096 = 4 lanes * 1024. If an
                     // input is added, both this size and the lane offsets must grow with it.
-                    var _in1data = global::VVVV.Utils.Streams.MemoryPool<float>.GetArray(4096);
-                    var outQuad5data = global::VVVV.Utils.Streams.MemoryPool<global::Stride.Core.Mathematics.Matrix>.GetArray(1024);
-                    var outRectQuaddata = global::VVVV.Utils.Streams.MemoryPool<global::Stride.Core.Mathematics.RectangleF>.GetArray(1024);
+                    var inXindex0data = global::VVVV.Utils.Streams.MemoryPool<float>.GetArray(4096);
+                    var outQuaddata = global::VVVV.Utils.Streams.MemoryPool<global::Stride.Core.Mathematics.Matrix>.GetArray(1024);
+                    var outRectdata = global::VVVV.Utils.Streams.MemoryPool<global::Stride.Core.Mathematics.RectangleF>.GetArray(1024);
                     
                     try
                     {
@@ -80,25 +80,25 @@ namespace _VVVV_Transform_NineSlice_.VVVV.Transform.NineSliceUtils
                             // Each reader keeps its position between chunks, so the next Read
                             // continues where the previous chunk stopped. Reading any input twice
                             // per chunk would shift its pairing with the other inputs.
-                            _in1reader.Read(_in1data, 0*1024, slice, 1);
-                            insNXScaleindexreader.Read(_in1data, 1*1024, slice, 1);
-                            insNYScaleindex1reader.Read(_in1data, 2*1024, slice, 1);
-                            inDirectzwindex2reader.Read(_in1data, 3*1024, slice, 1);
+                            inXindex0reader.Read(inXindex0data, 0*1024, slice, 1);
+                            inXScaleindex1reader.Read(inXindex0data, 1*1024, slice, 1);
+                            inYScaleindex2reader.Read(inXindex0data, 2*1024, slice, 1);
+                            inYindex3reader.Read(inXindex0data, 3*1024, slice, 1);
                             
                             for (int i=0; i<slice; i++)
                             {
                                 // The out value has to land in a local before it is stored,
                                 // because an array element cannot be passed as an out argument
                                 // here.
-                                global::Stride.Core.Mathematics.RectangleF outRectQuaddataLocal;
-                                outQuad5data[i] = _Operations_.RectToCenterQuad(_in1data[i + 0*1024], _in1data[i + 1*1024], _in1data[i + 2*1024], _in1data[i + 3*1024], out outRectQuaddataLocal);
-                                outRectQuaddata[i] = outRectQuaddataLocal;
+                                global::Stride.Core.Mathematics.RectangleF outRectdataLocal;
+                                outQuaddata[i] = _Operations_.RectToCenterQuad(inXindex0data[i + 0*1024], inXindex0data[i + 1*1024], inXindex0data[i + 2*1024], inXindex0data[i + 3*1024], out outRectdataLocal);
+                                outRectdata[i] = outRectdataLocal;
                             }
                             
                             // Only the first slice entries are written. Entries left over from an
                             // earlier, longer chunk in the reused arrays never reach the output.
-                            outQuad5index0writer.Write(outQuad5data, 0, slice, 1);
-                            outRectQuadindex1writer.Write(outRectQuaddata, 0, slice, 1);
+                            outQuadindex0writer.Write(outQuaddata, 0, slice, 1);
+                            outRectindex1writer.Write(outRectdata, 0, slice, 1);
 
                             count-=slice;
                         }
@@ -107,9 +107,9 @@ namespace _VVVV_Transform_NineSlice_.VVVV.Transform.NineSliceUtils
                     {
                         // The pooled arrays are returned even if an operation throws, so the pool
                         // does not lose buffers.
-                        global::VVVV.Utils.Streams.MemoryPool<float>.PutArray(_in1data);
-                        global::VVVV.Utils.Streams.MemoryPool<global::Stride.Core.Mathematics.Matrix>.PutArray(outQuad5data);
-                        global::VVVV.Utils.Streams.MemoryPool<global::Stride.Core.Mathematics.RectangleF>.PutArray(outRectQuaddata);
+                        global::VVVV.Utils.Streams.MemoryPool<float>.PutArray(inXindex0data);
+                        global::VVVV.Utils.Streams.MemoryPool<global::Stride.Core.Mathematics.Matrix>.PutArray(outQuaddata);
+                        global::VVVV.Utils.Streams.MemoryPool<global::Stride.Core.Mathematics.RectangleF>.PutArray(outRectdata);
                     }
                 }
             }
@@ -117,12 +117,12 @@ namespace _VVVV_Transform_NineSlice_.VVVV.Transform.NineSliceUtils
             {
                 // The readers and writers are disposed last, after the pooled arrays have gone
                 // back. This runs for the single-slice path as well as the batched one.
-                _in1reader.Dispose();
-                insNXScaleindexreader.Dispose();
-                insNYScaleindex1reader.Dispose();
-                inDirectzwindex2reader.Dispose();
-                outQuad5index0writer.Dispose();
-                outRectQuadindex1writer.Dispose();
+                inXindex0reader.Dispose();
+                inXScaleindex1reader.Dispose();
+                inYScaleindex2reader.Dispose();
+                inYindex3reader.Dispose();
+                outQuadindex0writer.Dispose();
+                outRectindex1writer.Dispose();
             }
         }
     }
@@ -147,41 +147,41 @@ namespace _VVVV_Transform_NineSlice_.VVVV.Transform.NineSliceUtils
         /// </summary>
         public void Evaluate(int maxLength, global::VVVV.Utils.Streams.IInStream[] inputStreams, global::VVVV.Utils.Streams.IOutStream[] outputStreams)
         {
-            var _in1 = (global::VVVV.Utils.Streams.IInStream<float>)inputStreams[0];
-            var insNXScaleindex = (global::VVVV.Utils.Streams.IInStream<float>)inputStreams[1];
-            var insNYScaleindex1 = (global::VVVV.Utils.Streams.IInStream<float>)inputStreams[2];
-            var inDirectzwindex2 = (global::VVVV.Utils.Streams.IInStream<float>)inputStreams[3];
-            var outSliceIndF3index0 = (global::VVVV.Utils.Streams.IOutStream<global::VL.Lib.Collections.Spread<global::Stride.Core.Mathematics.RectangleF>>)outputStreams[0];
+            var inBorderindex0 = (global::VVVV.Utils.Streams.IInStream<float>)inputStreams[0];
+            var inXScaleindex1 = (global::VVVV.Utils.Streams.IInStream<float>)inputStreams[1];
+            var inYScaleindex2 = (global::VVVV.Utils.Streams.IInStream<float>)inputStreams[2];
+            var inBorderZWindex3 = (global::VVVV.Utils.Streams.IInStream<float>)inputStreams[3];
+            var outSlicesindex0 = (global::VVVV.Utils.Streams.IOutStream<global::VL.Lib.Collections.Spread<global::Stride.Core.Mathematics.RectangleF>>)outputStreams[0];
             var outScalingMatricesindex1 = (global::VVVV.Utils.Streams.IOutStream<global::VL.Lib.Collections.Spread<global::Stride.Core.Mathematics.Matrix>>)outputStreams[1];
             
-            outSliceIndF3index0.Length = maxLength;
+            outSlicesindex0.Length = maxLength;
             outScalingMatricesindex1.Length = maxLength;
             
-            var _in1reader = _in1.GetCyclicReader();
-            var insNXScaleindexreader = insNXScaleindex.GetCyclicReader();
-            var insNYScaleindex1reader = insNYScaleindex1.GetCyclicReader();
-            var inDirectzwindex2reader = inDirectzwindex2.GetCyclicReader();
-            var outSliceIndF3index0writer = outSliceIndF3index0.GetWriter();
+            var inBorderindex0reader = inBorderindex0.GetCyclicReader();
+            var inXScaleindex1reader = inXScaleindex1.GetCyclicReader();
+            var inYScaleindex2reader = inYScaleindex2.GetCyclicReader();
+            var inBorderZWindex3reader = inBorderZWindex3.GetCyclicReader();
+            var outSlicesindex0writer = outSlicesindex0.GetWriter();
             var outScalingMatricesindex1writer = outScalingMatricesindex1.GetWriter();
             try
             {
                 if (maxLength == 1) // fast single data evaluation
                 {
-                    var _in1data = _in1reader.Read(1);
-                    var insNXScaleindexdata = insNXScaleindexreader.Read(1);
-                    var insNYScaleindex1data = insNYScaleindex1reader.Read(1);
-                    var inDirectzwindex2data = inDirectzwindex2reader.Read(1);
+                    var inBorderindex0data = inBorderindex0reader.Read(1);
+                    var inXScaleindex1data = inXScaleindex1reader.Read(1);
+                    var inYScaleindex2data = inYScaleindex2reader.Read(1);
+                    var inBorderZWindex3data = inBorderZWindex3reader.Read(1);
                     global::VL.Lib.Collections.Spread<global::Stride.Core.Mathematics.Matrix> outScalingMatricesdata;
-                    var outSliceIndF3 = _Operations_.NineSlices(_in1data,insNXScaleindexdata,insNYScaleindex1data,inDirectzwindex2data,out outScalingMatricesdata);
-                    outSliceIndF3index0writer.Write(outSliceIndF3, 1);
+                    var outSlices = _Operations_.NineSlices(inBorderindex0data,inXScaleindex1data,inYScaleindex2data,inBorderZWindex3data,out outScalingMatricesdata);
+                    outSlicesindex0writer.Write(outSlices, 1);
                     outScalingMatricesindex1writer.Write(outScalingMatricesdata, 1);
                     
                 }
                 else // hyper fast batched evaluation
                 {
                     // Four float lanes of 1024 each, with input k starting at offset k*1024.
-                    var _in1data = global::VVVV.Utils.Streams.MemoryPool<float>.GetArray(4096);
-                    var outSliceIndF3data = global::VVVV.Utils.Streams.MemoryPool<global::VL.Lib.Collections.Spread<global::Stride.Core.Mathematics.RectangleF>>.GetArray(1024);
+                    var inBorderindex0data = global::VVVV.Utils.Streams.MemoryPool<float>.GetArray(4096);
+                    var outSlicesdata = global::VVVV.Utils.Streams.MemoryPool<global::VL.Lib.Collections.Spread<global::Stride.Core.Mathematics.RectangleF>>.GetArray(1024);
                     var outScalingMatricesdata = global::VVVV.Utils.Streams.MemoryPool<global::VL.Lib.Collections.Spread<global::Stride.Core.Mathematics.Matrix>>.GetArray(1024);
                     
                     try
@@ -193,21 +193,21 @@ namespace _VVVV_Transform_NineSlice_.VVVV.Transform.NineSliceUtils
                             // input's values would overwrite the next input's lane.
                             var slice = System.Math.Min(1024, count);
                             
-                            _in1reader.Read(_in1data, 0*1024, slice, 1);
-                            insNXScaleindexreader.Read(_in1data, 1*1024, slice, 1);
-                            insNYScaleindex1reader.Read(_in1data, 2*1024, slice, 1);
-                            inDirectzwindex2reader.Read(_in1data, 3*1024, slice, 1);
+                            inBorderindex0reader.Read(inBorderindex0data, 0*1024, slice, 1);
+                            inXScaleindex1reader.Read(inBorderindex0data, 1*1024, slice, 1);
+                            inYScaleindex2reader.Read(inBorderindex0data, 2*1024, slice, 1);
+                            inBorderZWindex3reader.Read(inBorderindex0data, 3*1024, slice, 1);
                             
                             for (int i=0; i<slice; i++)
                             {
                                 // Each slice receives its own spread reference, which is stored in
                                 // the output array for that index.
                                 global::VL.Lib.Collections.Spread<global::Stride.Core.Mathematics.Matrix> outScalingMatricesdataLocal;
-                                outSliceIndF3data[i] = _Operations_.NineSlices(_in1data[i + 0*1024], _in1data[i + 1*1024], _in1data[i + 2*1024], _in1data[i + 3*1024], out outScalingMatricesdataLocal);
+                                outSlicesdata[i] = _Operations_.NineSlices(inBorderindex0data[i + 0*1024], inBorderindex0data[i + 1*1024], inBorderindex0data[i + 2*1024], inBorderindex0data[i + 3*1024], out outScalingMatricesdataLocal);
                                 outScalingMatricesdata[i] = outScalingMatricesdataLocal;
                             }
                             
-                            outSliceIndF3index0writer.Write(outSliceIndF3data, 0, slice, 1);
+                            outSlicesindex0writer.Write(outSlicesdata, 0, slice, 1);
                             outScalingMatricesindex1writer.Write(outScalingMatricesdata, 0, slice, 1);
 
                             count-=slice;
@@ -215,19 +215,19 @@ namespace _VVVV_Transform_NineSlice_.VVVV.Transform.NineSliceUtils
                     }
                     finally
                     {
-                        global::VVVV.Utils.Streams.MemoryPool<float>.PutArray(_in1data);
-                        global::VVVV.Utils.Streams.MemoryPool<global::VL.Lib.Collections.Spread<global::Stride.Core.Mathematics.RectangleF>>.PutArray(outSliceIndF3data);
+                        global::VVVV.Utils.Streams.MemoryPool<float>.PutArray(inBorderindex0data);
+                        global::VVVV.Utils.Streams.MemoryPool<global::VL.Lib.Collections.Spread<global::Stride.Core.Mathematics.RectangleF>>.PutArray(outSlicesdata);
                         global::VVVV.Utils.Streams.MemoryPool<global::VL.Lib.Collections.Spread<global::Stride.Core.Mathematics.Matrix>>.PutArray(outScalingMatricesdata);
                     }
                 }
             }
             finally
             {
-                _in1reader.Dispose();
-                insNXScaleindexreader.Dispose();
-                insNYScaleindex1reader.Dispose();
-                inDirectzwindex2reader.Dispose();
-                outSliceIndF3index0writer.Dispose();
+                inBorderindex0reader.Dispose();
+                inXScaleindex1reader.Dispose();
+                inYScaleindex2reader.Dispose();
+                inBorderZWindex3reader.Dispose();
+                outSlicesindex0writer.Dispose();
                 outScalingMatricesindex1writer.Dispose();
             }
         }
@@ -254,24 +254,24 @@ namespace _VVVV_Transform_NineSlice_.VVVV.Transform.NineSliceUtils
         public void Evaluate(int maxLength, global::VVVV.Utils.Streams.IInStream[] inputStreams, global::VVVV.Utils.Streams.IOutStream[] outputStreams)
         {
             var inRectindex0 = (global::VVVV.Utils.Streams.IInStream<global::VL.Lib.Collections.Spread<global::Stride.Core.Mathematics.RectangleF>>)inputStreams[0];
-            var insNXScaleindex1 = (global::VVVV.Utils.Streams.IInStream<float>)inputStreams[1];
-            var insNYScale = (global::VVVV.Utils.Streams.IInStream<float>)inputStreams[2];
+            var inXScaleindex1 = (global::VVVV.Utils.Streams.IInStream<float>)inputStreams[1];
+            var inYScaleindex2 = (global::VVVV.Utils.Streams.IInStream<float>)inputStreams[2];
             var outScalingMatricesindex0 = (global::VVVV.Utils.Streams.IOutStream<global::VL.Lib.Collections.Spread<global::Stride.Core.Mathematics.Matrix>>)outputStreams[0];
             
             outScalingMatricesindex0.Length = maxLength;
             
             var inRectindex0reader = inRectindex0.GetCyclicReader();
-            var insNXScaleindex1reader = insNXScaleindex1.GetCyclicReader();
-            var insNYScalereader = insNYScale.GetCyclicReader();
+            var inXScaleindex1reader = inXScaleindex1.GetCyclicReader();
+            var inYScaleindex2reader = inYScaleindex2.GetCyclicReader();
             var outScalingMatricesindex0writer = outScalingMatricesindex0.GetWriter();
             try
             {
                 if (maxLength == 1) // fast single data evaluation
                 {
                     var inRectdata = inRectindex0reader.Read(1);
-                    var insNXScaleindex1data = insNXScaleindex1reader.Read(1);
-                    var insNYScaledata = insNYScalereader.Read(1);
-                    var outScalingMatricesdata = _Operations_.ScaleRectangles(inRectdata,insNXScaleindex1data,insNYScaledata);
+                    var inXScaleindex1data = inXScaleindex1reader.Read(1);
+                    var inYScaleindex2data = inYScaleindex2reader.Read(1);
+                    var outScalingMatricesdata = _Operations_.ScaleRectangles(inRectdata,inXScaleindex1data,inYScaleindex2data);
                     outScalingMatricesindex0writer.Write(outScalingMatricesdata, 1);
                     
                 }
@@ -282,7 +282,7 @@ namespace _VVVV_Transform_NineSlice_.VVVV.Transform.NineSliceUtils
                     var inRectdata = global::VVVV.Utils.Streams.MemoryPool<global::VL.Lib.Collections.Spread<global::Stride.Core.Mathematics.RectangleF>>.GetArray(1024);
                     // This holds two float lanes, X scale at offset 0 and Y scale at offset 1024,
                     // giving 2048 in total.
-                    var insNXScaleindex1data = global::VVVV.Utils.Streams.MemoryPool<float>.GetArray(2048);
+                    var inXScaleindex1data = global::VVVV.Utils.Streams.MemoryPool<float>.GetArray(2048);
                     var outScalingMatricesdata = global::VVVV.Utils.Streams.MemoryPool<global::VL.Lib.Collections.Spread<global::Stride.Core.Mathematics.Matrix>>.GetArray(1024);
                     
                     try
@@ -293,14 +293,14 @@ namespace _VVVV_Transform_NineSlice_.VVVV.Transform.NineSliceUtils
                             var slice = System.Math.Min(1024, count);
                             
                             inRectindex0reader.Read(inRectdata, 0, slice, 1);
-                            insNXScaleindex1reader.Read(insNXScaleindex1data, 0*1024, slice, 1);
+                            inXScaleindex1reader.Read(inXScaleindex1data, 0*1024, slice, 1);
                             // The Y scale goes into the second lane of the same array it shares
                             // with X.
-                            insNYScalereader.Read(insNXScaleindex1data, 1*1024, slice, 1);
+                            inYScaleindex2reader.Read(inXScaleindex1data, 1*1024, slice, 1);
                             
                             for (int i=0; i<slice; i++)
                             {
-                                outScalingMatricesdata[i] = _Operations_.ScaleRectangles(inRectdata[i], insNXScaleindex1data[i + 0*1024], insNXScaleindex1data[i + 1*1024]);
+                                outScalingMatricesdata[i] = _Operations_.ScaleRectangles(inRectdata[i], inXScaleindex1data[i + 0*1024], inXScaleindex1data[i + 1*1024]);
                             }
                             
                             outScalingMatricesindex0writer.Write(outScalingMatricesdata, 0, slice, 1);
@@ -311,7 +311,7 @@ namespace _VVVV_Transform_NineSlice_.VVVV.Transform.NineSliceUtils
                     finally
                     {
                         global::VVVV.Utils.Streams.MemoryPool<global::VL.Lib.Collections.Spread<global::Stride.Core.Mathematics.RectangleF>>.PutArray(inRectdata);
-                        global::VVVV.Utils.Streams.MemoryPool<float>.PutArray(insNXScaleindex1data);
+                        global::VVVV.Utils.Streams.MemoryPool<float>.PutArray(inXScaleindex1data);
                         global::VVVV.Utils.Streams.MemoryPool<global::VL.Lib.Collections.Spread<global::Stride.Core.Mathematics.Matrix>>.PutArray(outScalingMatricesdata);
                     }
                 }
@@ -319,8 +319,8 @@ namespace _VVVV_Transform_NineSlice_.VVVV.Transform.NineSliceUtils
             finally
             {
                 inRectindex0reader.Dispose();
-                insNXScaleindex1reader.Dispose();
-                insNYScalereader.Dispose();
+                inXScaleindex1reader.Dispose();
+                inYScaleindex2reader.Dispose();
                 outScalingMatricesindex0writer.Dispose();
             }
         }
@@ -460,42 +460,42 @@ namespace _VVVV_Transform_NineSlice_.VVVV.Transform.NineSliceUtils
         /// </summary>
         public void Evaluate(int maxLength, global::VVVV.Utils.Streams.IInStream[] inputStreams, global::VVVV.Utils.Streams.IOutStream[] outputStreams)
         {
-            var _in1 = (global::VVVV.Utils.Streams.IInStream<float>)inputStreams[0];
-            var insNXScaleindex = (global::VVVV.Utils.Streams.IInStream<float>)inputStreams[1];
-            var insNYScaleindex1 = (global::VVVV.Utils.Streams.IInStream<float>)inputStreams[2];
-            var inDirectzwindex2 = (global::VVVV.Utils.Streams.IInStream<float>)inputStreams[3];
-            var outQuad5index0 = (global::VVVV.Utils.Streams.IOutStream<global::Stride.Core.Mathematics.Matrix>)outputStreams[0];
-            var outRectQuadindex1 = (global::VVVV.Utils.Streams.IOutStream<global::Stride.Core.Mathematics.RectangleF>)outputStreams[1];
+            var inXindex0 = (global::VVVV.Utils.Streams.IInStream<float>)inputStreams[0];
+            var inXScaleindex1 = (global::VVVV.Utils.Streams.IInStream<float>)inputStreams[1];
+            var inYScaleindex2 = (global::VVVV.Utils.Streams.IInStream<float>)inputStreams[2];
+            var inYindex3 = (global::VVVV.Utils.Streams.IInStream<float>)inputStreams[3];
+            var outQuadindex0 = (global::VVVV.Utils.Streams.IOutStream<global::Stride.Core.Mathematics.Matrix>)outputStreams[0];
+            var outRectindex1 = (global::VVVV.Utils.Streams.IOutStream<global::Stride.Core.Mathematics.RectangleF>)outputStreams[1];
             
-            outQuad5index0.Length = maxLength;
-            outRectQuadindex1.Length = maxLength;
+            outQuadindex0.Length = maxLength;
+            outRectindex1.Length = maxLength;
             
-            var _in1reader = _in1.GetCyclicReader();
-            var insNXScaleindexreader = insNXScaleindex.GetCyclicReader();
-            var insNYScaleindex1reader = insNYScaleindex1.GetCyclicReader();
-            var inDirectzwindex2reader = inDirectzwindex2.GetCyclicReader();
-            var outQuad5index0writer = outQuad5index0.GetWriter();
-            var outRectQuadindex1writer = outRectQuadindex1.GetWriter();
+            var inXindex0reader = inXindex0.GetCyclicReader();
+            var inXScaleindex1reader = inXScaleindex1.GetCyclicReader();
+            var inYScaleindex2reader = inYScaleindex2.GetCyclicReader();
+            var inYindex3reader = inYindex3.GetCyclicReader();
+            var outQuadindex0writer = outQuadindex0.GetWriter();
+            var outRectindex1writer = outRectindex1.GetWriter();
             try
             {
                 if (maxLength == 1) // fast single data evaluation
                 {
-                    var _in1data = _in1reader.Read(1);
-                    var insNXScaleindexdata = insNXScaleindexreader.Read(1);
-                    var insNYScaleindex1data = insNYScaleindex1reader.Read(1);
-                    var inDirectzwindex2data = inDirectzwindex2reader.Read(1);
-                    global::Stride.Core.Mathematics.RectangleF outRectQuaddata;
-                    var outQuad5 = _Operations_.RectToQuad(_in1data,insNXScaleindexdata,insNYScaleindex1data,inDirectzwindex2data,out outRectQuaddata);
-                    outQuad5index0writer.Write(outQuad5, 1);
-                    outRectQuadindex1writer.Write(outRectQuaddata, 1);
+                    var inXindex0data = inXindex0reader.Read(1);
+                    var inXScaleindex1data = inXScaleindex1reader.Read(1);
+                    var inYScaleindex2data = inYScaleindex2reader.Read(1);
+                    var inYindex3data = inYindex3reader.Read(1);
+                    global::Stride.Core.Mathematics.RectangleF outRectdata;
+                    var outQuad = _Operations_.RectToQuad(inXindex0data,inXScaleindex1data,inYScaleindex2data,inYindex3data,out outRectdata);
+                    outQuadindex0writer.Write(outQuad, 1);
+                    outRectindex1writer.Write(outRectdata, 1);
                     
                 }
                 else // hyper fast batched evaluation
                 {
                     // Four float lanes of 1024 each, with input k starting at offset k*1024.
-                    var _in1data = global::VVVV.Utils.Streams.MemoryPool<float>.GetArray(4096);
-                    var outQuad5data = global::VVVV.Utils.Streams.MemoryPool<global::Stride.Core.Mathematics.Matrix>.GetArray(1024);
-                    var outRectQuaddata = global::VVVV.Utils.Streams.MemoryPool<global::Stride.Core.Mathematics.RectangleF>.GetArray(1024);
+                    var inXindex0data = global::VVVV.Utils.Streams.MemoryPool<float>.GetArray(4096);
+                    var outQuaddata = global::VVVV.Utils.Streams.MemoryPool<global::Stride.Core.Mathematics.Matrix>.GetArray(1024);
+                    var outRectdata = global::VVVV.Utils.Streams.MemoryPool<global::Stride.Core.Mathematics.RectangleF>.GetArray(1024);
                     
                     try
                     {
@@ -505,43 +505,43 @@ namespace _VVVV_Transform_NineSlice_.VVVV.Transform.NineSliceUtils
                             // The 1024 cap matches the lane width of the shared float array.
                             var slice = System.Math.Min(1024, count);
                             
-                            _in1reader.Read(_in1data, 0*1024, slice, 1);
-                            insNXScaleindexreader.Read(_in1data, 1*1024, slice, 1);
-                            insNYScaleindex1reader.Read(_in1data, 2*1024, slice, 1);
-                            inDirectzwindex2reader.Read(_in1data, 3*1024, slice, 1);
+                            inXindex0reader.Read(inXindex0data, 0*1024, slice, 1);
+                            inXScaleindex1reader.Read(inXindex0data, 1*1024, slice, 1);
+                            inYScaleindex2reader.Read(inXindex0data, 2*1024, slice, 1);
+                            inYindex3reader.Read(inXindex0data, 3*1024, slice, 1);
                             
                             for (int i=0; i<slice; i++)
                             {
                                 // The out rectangle is copied into a local first and then stored
                                 // at the same index as its matrix, so the two outputs stay paired
                                 // slice by slice.
-                                global::Stride.Core.Mathematics.RectangleF outRectQuaddataLocal;
-                                outQuad5data[i] = _Operations_.RectToQuad(_in1data[i + 0*1024], _in1data[i + 1*1024], _in1data[i + 2*1024], _in1data[i + 3*1024], out outRectQuaddataLocal);
-                                outRectQuaddata[i] = outRectQuaddataLocal;
+                                global::Stride.Core.Mathematics.RectangleF outRectdataLocal;
+                                outQuaddata[i] = _Operations_.RectToQuad(inXindex0data[i + 0*1024], inXindex0data[i + 1*1024], inXindex0data[i + 2*1024], inXindex0data[i + 3*1024], out outRectdataLocal);
+                                outRectdata[i] = outRectdataLocal;
                             }
                             
-                            outQuad5index0writer.Write(outQuad5data, 0, slice, 1);
-                            outRectQuadindex1writer.Write(outRectQuaddata, 0, slice, 1);
+                            outQuadindex0writer.Write(outQuaddata, 0, slice, 1);
+                            outRectindex1writer.Write(outRectdata, 0, slice, 1);
 
                             count-=slice;
                         }
                     }
                     finally
                     {
-                        global::VVVV.Utils.Streams.MemoryPool<float>.PutArray(_in1data);
-                        global::VVVV.Utils.Streams.MemoryPool<global::Stride.Core.Mathematics.Matrix>.PutArray(outQuad5data);
-                        global::VVVV.Utils.Streams.MemoryPool<global::Stride.Core.Mathematics.RectangleF>.PutArray(outRectQuaddata);
+                        global::VVVV.Utils.Streams.MemoryPool<float>.PutArray(inXindex0data);
+                        global::VVVV.Utils.Streams.MemoryPool<global::Stride.Core.Mathematics.Matrix>.PutArray(outQuaddata);
+                        global::VVVV.Utils.Streams.MemoryPool<global::Stride.Core.Mathematics.RectangleF>.PutArray(outRectdata);
                     }
                 }
             }
             finally
             {
-                _in1reader.Dispose();
-                insNXScaleindexreader.Dispose();
-                insNYScaleindex1reader.Dispose();
-                inDirectzwindex2reader.Dispose();
-                outQuad5index0writer.Dispose();
-                outRectQuadindex1writer.Dispose();
+                inXindex0reader.Dispose();
+                inXScaleindex1reader.Dispose();
+                inYScaleindex2reader.Dispose();
+                inYindex3reader.Dispose();
+                outQuadindex0writer.Dispose();
+                outRectindex1writer.Dispose();
             }
         }
     }

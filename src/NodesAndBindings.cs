@@ -87,12 +87,7 @@ namespace _VVVV_Transform_NineSlice_.VVVV.Transform.NineSliceUtils
                             
                             for (int i=0; i<slice; i++)
                             {
-                                // The out value has to land in a local before it is stored,
-                                // because an array element cannot be passed as an out argument
-                                // here.
-                                global::Stride.Core.Mathematics.RectangleF outRectdataLocal;
-                                outQuaddata[i] = _Operations_.RectToCenterQuad(inXindex0data[i + 0*1024], inXindex0data[i + 1*1024], inXindex0data[i + 2*1024], inXindex0data[i + 3*1024], out outRectdataLocal);
-                                outRectdata[i] = outRectdataLocal;
+                                outQuaddata[i] = _Operations_.RectToCenterQuad(inXindex0data[i + 0*1024], inXindex0data[i + 1*1024], inXindex0data[i + 2*1024], inXindex0data[i + 3*1024], out outRectdata[i]);
                             }
                             
                             // Only the first slice entries are written. Entries left over from an
@@ -202,9 +197,7 @@ namespace _VVVV_Transform_NineSlice_.VVVV.Transform.NineSliceUtils
                             {
                                 // Each slice receives its own spread reference, which is stored in
                                 // the output array for that index.
-                                global::VL.Lib.Collections.Spread<global::Stride.Core.Mathematics.Matrix> outScalingMatricesdataLocal;
-                                outSlicesdata[i] = _Operations_.NineSlices(inBorderindex0data[i + 0*1024], inBorderindex0data[i + 1*1024], inBorderindex0data[i + 2*1024], inBorderindex0data[i + 3*1024], out outScalingMatricesdataLocal);
-                                outScalingMatricesdata[i] = outScalingMatricesdataLocal;
+                                outSlicesdata[i] = _Operations_.NineSlices(inBorderindex0data[i + 0*1024], inBorderindex0data[i + 1*1024], inBorderindex0data[i + 2*1024], inBorderindex0data[i + 3*1024], out outScalingMatricesdata[i]);
                             }
                             
                             outSlicesindex0writer.Write(outSlicesdata, 0, slice, 1);
@@ -512,12 +505,9 @@ namespace _VVVV_Transform_NineSlice_.VVVV.Transform.NineSliceUtils
                             
                             for (int i=0; i<slice; i++)
                             {
-                                // The out rectangle is copied into a local first and then stored
-                                // at the same index as its matrix, so the two outputs stay paired
-                                // slice by slice.
-                                global::Stride.Core.Mathematics.RectangleF outRectdataLocal;
-                                outQuaddata[i] = _Operations_.RectToQuad(inXindex0data[i + 0*1024], inXindex0data[i + 1*1024], inXindex0data[i + 2*1024], inXindex0data[i + 3*1024], out outRectdataLocal);
-                                outRectdata[i] = outRectdataLocal;
+                                // The out rectangle is stored at the same index as its matrix, so
+                                // the two outputs stay paired slice by slice.
+                                outQuaddata[i] = _Operations_.RectToQuad(inXindex0data[i + 0*1024], inXindex0data[i + 1*1024], inXindex0data[i + 2*1024], inXindex0data[i + 3*1024], out outRectdata[i]);
                             }
                             
                             outQuadindex0writer.Write(outQuaddata, 0, slice, 1);
